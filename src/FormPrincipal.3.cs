@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using static _11MenuToggle.FormPrincipal;
+
+namespace _11MenuToggle
+{
+    partial class FormPrincipal
+    {
+        /// <summary>
+        /// Same target as the logo and home icon clicks.
+        /// </summary>
+        private static void AbrirPaginaWeb(object sender, LinkLabelLinkClickedEventArgs e)
+            => Config.PaginaWeb();
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace _11MenuToggle;
+
+public static class Structures
+{
+    [Flags]
+    public enum Ssf
+    {
+        SsfShowallobjects = 0x0001,
+        SsfShowsuperhidden = 0x40000
+    }
+
+    public struct Shellstate
+    {
+        /// <summary>
+        /// Packs the SHELLSTATE flags into one 32-bit word. Only the two bits below are exposed.
+        /// </summary>
+        public uint bitvector;
+        public uint FShowAllObjects
+        {
+            // Bit 0 shows all objects.
+            get => bitvector & 0x00000001;
+            set => bitvector = value | bitvector;
+        }
+        public uint FShowSuperHidden
+        {
+            // Bit 15 shows protected system files.
+            get => (bitvector & 0x00008000) / 0x00008000;
+            // The setter only ORs bits in. A value of 1 adds 0x8000, and 0 never clears the bit.
+            set => bitvector = value * 0x00008000 | bitvector;
+        }
+    }
+}

@@ -14,7 +14,7 @@ namespace _11MenuToggle
         /// </summary>
         internal static readonly string ArchivoLog = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath) + "\\" + Config.NombreArchivoLog();
 
-        public static void EscribirError(string cadena, string error)
+        public static void EscribirError(string cadena, string error = null)
         {
             try
             {

@@ -45,7 +45,7 @@ namespace _11MenuToggle
         public static int CantidadNotificacionesMostradas { get; set; }
         private static long IdNotificacion { get; set; }
         private const string Explorer = "explorer.exe";
-        public const string UrlUpdate = "https://www.vendor.example/mt/update/";
+        public static string UrlUpdate => Properties.Settings.Default.UrlUpdate;
         private const string HomePage = "https://www.vendor.example/mt/";
         public const string FenmevelHomePage = "https://www.vendor.example/";
         private const string ArchivoVersion = "mtversion.fenmevel";

@@ -12,5 +12,14 @@ namespace _11MenuToggle.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.vendor.example/mt/update/")]
+        public string UrlUpdate {
+            get {
+                return ((string)(this["UrlUpdate"]));
+            }
+        }
     }
 }

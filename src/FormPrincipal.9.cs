@@ -57,10 +57,10 @@ namespace _11MenuToggle
         }
 
         private void IrAPayPal(object sender, EventArgs e)
-            => Config.NavegarHacia("https://www.paypal.com/donate/?hosted_button_id=YOUR_BUTTON_ID");
+            => Config.NavegarHacia(Config.PayPal);
 
         private void IrAInstagram(object sender, EventArgs e)
-            => Config.NavegarHacia("https://www.instagram.com/example.software/");
+            => Config.NavegarHacia(Config.Instagram);
 
         private void ClicEnLogo(object sender, EventArgs e)
             => Config.PaginaWeb();
@@ -72,6 +72,6 @@ namespace _11MenuToggle
             => Config.PaginaWeb();
 
         private void FenmevelWeb(object sender, EventArgs e)
-            => Config.NavegarHacia("https://www.example-soft.example/");
+            => Config.NavegarHacia(Config.FenmevelHomePage);
     }
 }

@@ -13,7 +13,9 @@ namespace _11MenuToggle
         {
             if (Config.CerrarAplicacion)
             {
-                Application.Exit();
+                // Application.Exit raises FormClosing again. Mono's Exit, unlike .NET's, does not
+                // ignore that nested call and recurses until the stack overflows.
+                if (e?.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
             }
             else
             {

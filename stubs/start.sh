@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds MiniToggle and the stand-ins in stubs/, then starts MiniToggle against them:
 # the shell32/user32 libraries, explorer.exe on PATH, the registry keys every Windows holds,
-# a tray (trayer), the update server on localhost and a font for Microsoft Sans Serif. Arguments (-X, -Lxx) go on to the program;
+# a tray (trayer), the update server on localhost, a font for Microsoft Sans Serif and a
+# null sound device. Arguments (-X, -Lxx) go on to the program;
 # what this script started ends when the program exits.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
@@ -30,7 +31,7 @@ if [ -z "${DISPLAY:-}" ]; then
     while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
     Xvfb :$n -screen 0 1280x800x24 >/dev/null 2>&1 & pids+=($!)
     export DISPLAY=:$n
-    sleep 1
+    for _ in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
     echo "MiniToggle runs on its own display DISPLAY=:$n"
 fi
 if ! pgrep -x trayer >/dev/null; then
@@ -43,4 +44,5 @@ python3 -m http.server "$port" --bind 127.0.0.1 --directory "$here/update-server
 sed -i "/name=\"UrlUpdate\"/,/<\/setting>/ s#<value>.*</value>#<value>http://127.0.0.1:$port/mt/update/</value>#" "$out/MiniToggle.exe.config"
 
 cd "$out"
+export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$here/asound.conf
 FONTCONFIG_FILE="$here/fonts.conf" MONO_IOMAP=all LD_LIBRARY_PATH="$here/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$here:$PATH" mono MiniToggle.exe "$@"

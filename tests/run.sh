@@ -1,0 +1,27 @@
+#!/usr/bin/env bash
+# Builds MiniToggle, its stand-ins and its tests, and runs the tests under Mono as the program runs:
+# with the stand-in libraries and explorer.exe, on an X display (its own Xvfb when there is none),
+# and with a scratch registry (HOME, MONO_REGISTRY_PATH) so that no test touches a real one.
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+stubs=$here/../stubs
+scratch=$(mktemp -d)
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$scratch"' EXIT
+
+bash "$stubs/build.sh"
+dotnet build "$here/MiniToggle.Tests.csproj" -nologo -v q
+
+if [ -z "${DISPLAY:-}" ]; then
+    n=90
+    while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
+    Xvfb :$n -screen 0 1280x800x24 >/dev/null 2>&1 & pids+=($!)
+    export DISPLAY=:$n
+    for _ in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
+fi
+
+mkdir -p "$scratch/home" "$scratch/registry"
+export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$stubs/asound.conf
+DOTNET_CLI_HOME=$HOME HOME=$scratch/home MONO_REGISTRY_PATH=$scratch/registry MONO_IOMAP=all \
+LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$stubs:$PATH" \
+    dotnet test "$here/MiniToggle.Tests.csproj" --no-build -nologo "$@"

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -230,6 +231,9 @@ namespace MiniToggle.Tests
 
         static Server()
         {
+            // Mono's WebClient blocks a pool thread on work for another; with the default two,
+            // a start's two downloads wait a second for a third, and can run into the next test.
+            ThreadPool.SetMinThreads(8, 8);
             Directory.CreateDirectory(Folder);
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -243,8 +247,8 @@ namespace MiniToggle.Tests
             });
             AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
-            // Waits for the server with a first download, which also readies Mono's web stack:
-            // that takes a second, and would let one test's check still run in the next test.
+            // Waits for the server with a first download and usage ping, which also ready Mono's
+            // web stack: that takes a second, and would let one test's check run into the next.
             var url = $"http://127.0.0.1:{port}/mt/update/";
             Assert.True(SpinWait.SpinUntil(() =>
             {
@@ -252,6 +256,8 @@ namespace MiniToggle.Tests
                 {
                     using var client = new WebClient();
                     client.DownloadString(url);
+                    using var ping = new HttpClient();
+                    ping.GetAsync(url).Wait();
                     return true;
                 }
                 catch (WebException)

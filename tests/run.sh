@@ -7,7 +7,8 @@ here=$(cd "$(dirname "$0")" && pwd)
 stubs=$here/../stubs
 scratch=$(mktemp -d)
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true; rm -rf "$scratch"' EXIT
+# The tests' update server lives in $scratch (TMPDIR), and is ended with it.
+trap 'kill "${pids[@]}" 2>/dev/null || true; pkill -f "$scratch" || true; rm -rf "$scratch"' EXIT
 
 bash "$stubs/build.sh"
 dotnet build "$here/MiniToggle.Tests.csproj" -nologo -v q
@@ -20,8 +21,8 @@ if [ -z "${DISPLAY:-}" ]; then
     for _ in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
 fi
 
-mkdir -p "$scratch/home" "$scratch/registry"
+mkdir -p "$scratch/home" "$scratch/registry" "$scratch/tmp"
 export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$stubs/asound.conf
-DOTNET_CLI_HOME=$HOME HOME=$scratch/home MONO_REGISTRY_PATH=$scratch/registry MONO_IOMAP=all \
+DOTNET_CLI_HOME=$HOME HOME=$scratch/home MONO_REGISTRY_PATH=$scratch/registry TMPDIR=$scratch/tmp MONO_IOMAP=all \
 LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$stubs:$PATH" \
     dotnet test "$here/MiniToggle.Tests.csproj" --no-build -nologo "$@"

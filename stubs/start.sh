@@ -9,6 +9,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 out=$here/../src/bin/Debug/net48
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+trap 'exit 143' INT TERM
 
 dotnet build "$here/../src/MiniToggle.csproj" -nologo -v q
 bash "$here/build.sh"
@@ -26,14 +27,7 @@ for name in CurrentBuild CurrentBuildNumber; do
 done
 
 # An X display, and a tray on it.
-if [ -z "${DISPLAY:-}" ]; then
-    n=90
-    while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
-    Xvfb :$n -screen 0 1280x800x24 >/dev/null 2>&1 & pids+=($!)
-    export DISPLAY=:$n
-    for _ in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
-    echo "MiniToggle runs on its own display DISPLAY=:$n"
-fi
+. "$here/display.sh"
 if ! pgrep -x trayer >/dev/null; then
     trayer --edge bottom --align right --widthtype request >/dev/null 2>&1 & pids+=($!)
 fi

@@ -9,17 +9,12 @@ scratch=$(mktemp -d)
 pids=()
 # The tests' update server lives in $scratch (TMPDIR), and is ended with it.
 trap 'kill "${pids[@]}" 2>/dev/null || true; pkill -f "$scratch" || true; rm -rf "$scratch"' EXIT
+trap 'exit 143' INT TERM
 
 bash "$stubs/build.sh"
 dotnet build "$here/MiniToggle.Tests.csproj" -nologo -v q
 
-if [ -z "${DISPLAY:-}" ]; then
-    n=90
-    while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
-    Xvfb :$n -screen 0 1280x800x24 >/dev/null 2>&1 & pids+=($!)
-    export DISPLAY=:$n
-    for _ in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
-fi
+. "$stubs/display.sh"
 
 mkdir -p "$scratch/home" "$scratch/registry" "$scratch/tmp"
 export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$stubs/asound.conf

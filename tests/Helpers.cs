@@ -149,6 +149,8 @@ namespace MiniToggle.Tests
         /// </summary>
         public static void Fresh()
         {
+            // Lets what the last test's window still had running (its checks) end first.
+            OnUiThread(() => Pump(() => false, 300));
             foreach (var key in new[] { @"SOFTWARE\MiniToggle", Advanced, @"Software\Classes\CLSID", Run })
             {
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
@@ -170,7 +172,7 @@ namespace MiniToggle.Tests
     internal sealed class Dialogs : IDisposable
     {
         private readonly System.Windows.Forms.Timer timer = new() { Interval = 50 };
-        private readonly HashSet<Form> answered = new();
+        private readonly HashSet<Form> seen = new();
         public List<string> Texts { get; } = new();
 
         public Dialogs(DialogResult answer)
@@ -179,8 +181,8 @@ namespace MiniToggle.Tests
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                 {
-                    if (!answered.Add(box)) continue;
-                    Texts.Add(Ui.Get<string>(box, "msgbox_text"));
+                    if (seen.Add(box)) Texts.Add(Ui.Get<string>(box, "msgbox_text"));
+                    // Again on each tick: a box that is shown but not yet modal ignores it.
                     box.DialogResult = answer;
                 }
             };

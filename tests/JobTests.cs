@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using _11MenuToggle;
@@ -56,15 +55,19 @@ namespace MiniToggle.Tests
         [Fact]
         public void Second_instance_says_so_in_its_language_and_opens_no_window()
         {
-            using var release = new ManualResetEventSlim();
+            using ManualResetEventSlim held = new(), release = new();
             var first = new Thread(() =>
             {
-                RuntimeHelpers.RunClassConstructor(typeof(Program).TypeHandle);
+                using var running = new Mutex(false, "{8A6A0AC4-B9A1-45ad-A8DF-74A04E6BDE8A}");
+                running.WaitOne();
+                held.Set();
                 release.Wait();
+                running.ReleaseMutex();
             });
             first.Start();
             try
             {
+                Assert.True(held.Wait(10000), "the first instance's mutex was not taken");
                 Ui.OnUiThread(() =>
                 {
                     using var dialogs = new Dialogs(DialogResult.OK);

@@ -13,6 +13,9 @@ namespace _11MenuToggle
         {
             if (Config.CerrarAplicacion)
             {
+                // Mono's NotifyIcon does not join the form's components, so nothing else removes it:
+                // left to its finalizer at exit, it waits on the X server for good.
+                iconoBandeja.Dispose();
                 // Application.Exit raises FormClosing again. Mono's Exit, unlike .NET's, does not
                 // ignore that nested call and recurses until the stack overflows.
                 if (e?.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();

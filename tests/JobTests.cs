@@ -182,7 +182,8 @@ namespace MiniToggle.Tests
             Ui.OnUiThread(() =>
             {
                 using var form = Ui.Open();
-                var menu = Ui.Get<NotifyIcon>(form, "iconoBandeja").ContextMenu.MenuItems;
+                var tray = Ui.Get<NotifyIcon>(form, "iconoBandeja");
+                var menu = tray.ContextMenu.MenuItems;
                 Ui.Click(form, "pbCerrar");
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
@@ -194,6 +195,7 @@ namespace MiniToggle.Tests
                 menu[1].PerformClick();
                 Assert.True(Ui.Pump(() => !form.Visible));
                 Assert.Equal(finished + 1, Ui.LogCount("TOGGLE - FINISHED"));
+                Assert.Null(tray.Icon);
             });
         }
 

@@ -42,7 +42,7 @@ namespace MiniToggle.Tests
         {
             Ui.OnUiThread(() =>
             {
-                foreach (var (language, culture, text) in new[] { ("es", "es-ES", "Mostrar ocultos"), ("en", "en-US", "Show hidden"), ("xx", "en-US", "Show hidden") })
+                foreach (var (language, culture, text) in new[] { ("es", "es-ES", "Mostrar ocultos"), ("en", "en-US", "Show hidden"), ("fr", "fr-FR", "Afficher les éléments masqués"), ("xx", "en-US", "Show hidden") })
                 {
                     Config.IdiomaAplicacion = language;
                     Config.Idioma();

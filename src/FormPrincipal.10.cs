@@ -7,10 +7,11 @@ namespace _11MenuToggle
     {
         /// <summary>
         /// Without the exit flag, closing only hides the form and cancels the close, keeping the
-        /// tray icon alive.
+        /// tray icon alive. Logging off or shutting down sets the flag, so the session can end.
         /// </summary>
         private void CerrarAplicacion(object sender, FormClosingEventArgs e)
         {
+            if (e?.CloseReason == CloseReason.WindowsShutDown) Config.CerrarAplicacion = true;
             if (Config.CerrarAplicacion)
             {
                 // Mono's NotifyIcon does not join the form's components, so nothing else removes it:

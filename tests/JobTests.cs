@@ -177,7 +177,7 @@ namespace MiniToggle.Tests
         }
 
         [Fact]
-        public void Closing_hides_to_the_tray_whose_menu_shows_the_window_again_and_exits()
+        public void Closing_hides_to_the_tray_whose_menu_shows_the_window_again_and_exits_and_a_shutdown_is_not_held_up()
         {
             Ui.OnUiThread(() =>
             {
@@ -196,6 +196,14 @@ namespace MiniToggle.Tests
                 Assert.True(Ui.Pump(() => !form.Visible));
                 Assert.Equal(finished + 1, Ui.LogCount("TOGGLE - FINISHED"));
                 Assert.Null(tray.Icon);
+
+                // Logging off or shutting down is not held up by the hide to the tray.
+                Config.CerrarAplicacion = false;
+                using var ending = Ui.Open();
+                var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                Ui.Raise(ending, "OnFormClosing", shutdown);
+                Assert.False(shutdown.Cancel);
+                Assert.Null(Ui.Get<NotifyIcon>(ending, "iconoBandeja").Icon);
             });
         }
 

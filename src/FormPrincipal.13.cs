@@ -28,7 +28,7 @@ namespace _11MenuToggle
         {
             var show = Config.SeMuestranExtensiones();
             Config.EscribirExtension(show ? 1 : 0);
-            OsShell.ToggleExtensiones(Config.SeMuestranOcultos());
+            OsShell.ToggleExtensiones(!show);
             Log.EscribirError(MethodBase.GetCurrentMethod()?.Name, (!show).ToString());
         }
 

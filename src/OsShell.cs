@@ -124,10 +124,11 @@ namespace _11MenuToggle
         /// <param name="valor"></param>
         public static void ToggleExtensiones(bool valor)
         {
-            // Writes the opposite state first and then the wanted one, so the final state always
-            // matches valor.
-            ToggleOcultos(!valor);
-            ToggleOcultos(valor);
+            // The mask limits the write to the extensions field; the hidden files settings are
+            // left alone.
+            var d = new Shellstate { FShowExtensions = (uint) (valor ? 1 : 0) };
+            SHGetSetSettings(ref d, Ssf.SsfShowextensions, true);
+            SHChangeNotify(0x08000000, 0x1000, IntPtr.Zero, IntPtr.Zero);
         }
     }
 }

@@ -8,13 +8,14 @@ public static class Structures
     public enum Ssf
     {
         SsfShowallobjects = 0x0001,
+        SsfShowextensions = 0x0002,
         SsfShowsuperhidden = 0x40000
     }
 
     public struct Shellstate
     {
         /// <summary>
-        /// Packs the SHELLSTATE flags into one 32-bit word. Only the two bits below are exposed.
+        /// Packs the SHELLSTATE flags into one 32-bit word. Only the three bits below are exposed.
         /// </summary>
         public uint bitvector;
         public uint FShowAllObjects
@@ -22,6 +23,12 @@ public static class Structures
             // Bit 0 shows all objects.
             get => bitvector & 0x00000001;
             set => bitvector = value | bitvector;
+        }
+        public uint FShowExtensions
+        {
+            // Bit 1 shows file name extensions.
+            get => (bitvector & 0x00000002) / 0x00000002;
+            set => bitvector = value * 0x00000002 | bitvector & ~0x00000002u;
         }
         public uint FShowSuperHidden
         {

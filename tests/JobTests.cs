@@ -110,13 +110,15 @@ namespace MiniToggle.Tests
             {
                 using var form = Ui.Open();
                 var shell = StdErr.Capture(() => Ui.Click(form, "pbExtension"));
-                // Explorer refreshes by getting the hidden files setting flipped and set back.
-                Assert.Matches("bitvector=0x00008001[^\\n]*\\n.*\\n[^\\n]*bitvector=0x00000002", shell);
+                // The shell gets the new extensions state, also while hidden files stay hidden.
+                Assert.Contains("SHGetSetSettings bitvector=0x00000002 fShowAllObjects=0 fShowSuperHidden=0 mask=0x2 set=1", shell);
+                Assert.DoesNotContain("mask=0x40001", shell);
                 Assert.Equal("0", Ui.Value(Ui.Advanced, "HideFileExt"));
                 Assert.Equal(Resources.Si.Size, Indicator(form, "pbExtension"));
                 Assert.Equal("Yes", Ui.Get<Label>(form, "lblEstadoExtensiones").Text);
 
-                Ui.Click(form, "pbExtension");
+                shell = StdErr.Capture(() => Ui.Click(form, "pbExtension"));
+                Assert.Contains("SHGetSetSettings bitvector=0x00000000 fShowAllObjects=0 fShowSuperHidden=0 mask=0x2 set=1", shell);
                 Assert.Equal("1", Ui.Value(Ui.Advanced, "HideFileExt"));
                 Assert.Equal(Resources.No.Size, Indicator(form, "pbExtension"));
                 Assert.Equal("No", Ui.Get<Label>(form, "lblEstadoExtensiones").Text);

@@ -43,9 +43,7 @@ namespace _11MenuToggle
                 break;
             }
 
-            // Process.Start may return null, and the null check handles it.
-            var p1 = System.Diagnostics.Process.Start(explorer, parametros);
-            p1?.Kill();
+            System.Diagnostics.Process.Start(explorer, parametros);
         }
 
         /// <summary>

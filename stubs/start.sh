@@ -3,12 +3,13 @@
 # the shell32/user32 libraries, explorer.exe on PATH, the registry keys every Windows holds,
 # a tray (trayer), the update server on localhost, a font for Microsoft Sans Serif and a
 # null sound device. Arguments (-X, -Lxx) go on to the program;
-# what this script started ends when the program exits.
+# what this script started, and the Explorer stand-in that the program started, end when the
+# program exits.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 out=$here/../src/bin/Debug/net48
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+trap 'kill "${pids[@]}" 2>/dev/null || true; pkill -x explorer.exe || true' EXIT
 trap 'exit 143' INT TERM
 
 dotnet build "$here/../src/MiniToggle.csproj" -nologo -v q
@@ -39,4 +40,4 @@ sed -i "/name=\"UrlUpdate\"/,/<\/setting>/ s#<value>.*</value>#<value>http://127
 
 cd "$out"
 export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$here/asound.conf
-FONTCONFIG_FILE="$here/fonts.conf" MONO_IOMAP=all LD_LIBRARY_PATH="$here/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$here:$PATH" mono MiniToggle.exe "$@"
+FONTCONFIG_FILE="$here/fonts.conf" MONO_IOMAP=all LD_LIBRARY_PATH="$here/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$here/lib:$PATH" mono MiniToggle.exe "$@"

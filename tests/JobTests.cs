@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -225,28 +226,39 @@ namespace MiniToggle.Tests
         }
 
         [Fact]
-        public void Windows_11_menu_classic_writes_the_key_and_modern_deletes_it()
+        public void Windows_11_menu_classic_writes_the_key_and_restarts_Explorer_and_modern_deletes_it()
         {
-            Ui.OnUiThread(() =>
+            static Process[] Explorers() => Process.GetProcessesByName("explorer");
+            using var running = Process.Start(new ProcessStartInfo("explorer.exe") { UseShellExecute = false });
+            try
             {
-                using var form = Ui.Open();
-                Button classic = Ui.Get<Button>(form, "btnMenuClasico"), modern = Ui.Get<Button>(form, "btnMenuNuevo");
-                Assert.True(classic.Enabled);
-                Assert.False(modern.Enabled);
+                Ui.OnUiThread(() =>
+                {
+                    using var form = Ui.Open();
+                    Button classic = Ui.Get<Button>(form, "btnMenuClasico"), modern = Ui.Get<Button>(form, "btnMenuNuevo");
+                    Assert.True(classic.Enabled);
+                    Assert.False(modern.Enabled);
 
-                using var dialogs = new Dialogs(DialogResult.Yes);
-                classic.PerformClick();
-                Assert.Equal(new[] { "Restart Explorer" }, dialogs.Texts);
-                Assert.NotNull(Registry.CurrentUser.OpenSubKey(Ui.Menu + @"\InprocServer32"));
-                Assert.True(Config.EsMenuClasico());
-                Assert.False(classic.Enabled);
-                Assert.True(modern.Enabled);
+                    using var dialogs = new Dialogs(DialogResult.Yes);
+                    classic.PerformClick();
+                    Assert.Equal(new[] { "Restart Explorer" }, dialogs.Texts);
+                    // The running Explorer is ended, and the one started in its place keeps running.
+                    Assert.True(Ui.Pump(() => running.HasExited && Explorers().Length == 1), "Explorer was not restarted");
+                    Assert.NotNull(Registry.CurrentUser.OpenSubKey(Ui.Menu + @"\InprocServer32"));
+                    Assert.True(Config.EsMenuClasico());
+                    Assert.False(classic.Enabled);
+                    Assert.True(modern.Enabled);
 
-                modern.PerformClick();
-                Assert.Null(Registry.CurrentUser.OpenSubKey(Ui.Menu));
-                Assert.False(Config.EsMenuClasico());
-                Assert.True(classic.Enabled);
-            });
+                    modern.PerformClick();
+                    Assert.Null(Registry.CurrentUser.OpenSubKey(Ui.Menu));
+                    Assert.False(Config.EsMenuClasico());
+                    Assert.True(classic.Enabled);
+                });
+            }
+            finally
+            {
+                foreach (var explorer in Explorers()) explorer.Kill();
+            }
         }
 
         [Fact]

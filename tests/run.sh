@@ -19,5 +19,5 @@ dotnet build "$here/MiniToggle.Tests.csproj" -nologo -v q
 mkdir -p "$scratch/home" "$scratch/registry" "$scratch/tmp"
 export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$stubs/asound.conf
 DOTNET_CLI_HOME=$HOME HOME=$scratch/home MONO_REGISTRY_PATH=$scratch/registry TMPDIR=$scratch/tmp MONO_IOMAP=all \
-LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$stubs:$PATH" \
+LD_LIBRARY_PATH="$stubs/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PATH="$stubs/lib:$PATH" \
     dotnet test "$here/MiniToggle.Tests.csproj" --no-build -nologo "$@"

@@ -154,7 +154,7 @@ namespace _11MenuToggle
                 {
                     try
                     {
-                        var w = new WebClient();
+                        using var w = new WebClient();
                         // Set before the download so the HTTPS request uses TLS 1.2; this changes
                         // the protocol for the whole process.
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -210,7 +210,7 @@ namespace _11MenuToggle
                 {
                     try
                     {
-                        var w = new WebClient();
+                        using var w = new WebClient();
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         w.DownloadFile(new Uri(UrlUpdate + ArchivoNotificacion), CarpetaAplicacion + ArchivoNotificacion);
                     }

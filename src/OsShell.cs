@@ -88,7 +88,7 @@ namespace _11MenuToggle
         /// <param name="valor"></param>
         public static void ToggleOcultos(bool valor)
         {
-            // Both setters OR into bitvector, starting from zero here. True sets bit 0 and bit 15.
+            // Both setters write into bitvector, starting from zero here. True sets bit 0 and bit 15.
             // False passes 2, which sets bit 1 and leaves bit 0 clear, and passes 0, which leaves
             // bit 15 clear.
             var d = new Shellstate

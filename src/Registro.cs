@@ -71,7 +71,7 @@ namespace _11MenuToggle
             {
                 var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
-                if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama) != null)
+                if (info != null)
                 {
                     // Any stored type is turned into text by ToString, so a DWORD comes back as
                     // decimal digits.
@@ -117,7 +117,9 @@ namespace _11MenuToggle
             try
             {
                 // Opens read-only. An unreadable branch reports false after logging the error.
-                existe = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama) != null;
+                var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
+                existe = info != null;
+                info?.Close();
             }
             catch (Exception ex)
             {
@@ -143,7 +145,7 @@ namespace _11MenuToggle
                 // granted.
                 var info = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
-                if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(rama) != null)
+                if (info != null)
                 {
                     if (info?.GetValue(clave) != null) data = info.GetValue(clave).ToString();
                     info?.Close();
@@ -173,7 +175,7 @@ namespace _11MenuToggle
             {
                 var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
-                if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama) != null)
+                if (info != null)
                 {
                     if (info?.GetValue(clave) != null) data = info.GetValue(clave).ToString();
                     info?.Close();

@@ -22,7 +22,7 @@ public static class Structures
         {
             // Bit 0 shows all objects.
             get => bitvector & 0x00000001;
-            set => bitvector = value | bitvector;
+            set => bitvector = value | bitvector & ~0x00000001u;
         }
         public uint FShowExtensions
         {
@@ -34,8 +34,8 @@ public static class Structures
         {
             // Bit 15 shows protected system files.
             get => (bitvector & 0x00008000) / 0x00008000;
-            // The setter only ORs bits in. A value of 1 adds 0x8000, and 0 never clears the bit.
-            set => bitvector = value * 0x00008000 | bitvector;
+            // A value of 1 sets 0x8000, and 0 clears it.
+            set => bitvector = value * 0x00008000 | bitvector & ~0x00008000u;
         }
     }
 }

@@ -20,13 +20,6 @@ namespace _11MenuToggle
     /// </summary>
     internal class Config
     {
-        /// <summary>
-        /// Imported by the form's partial files with "using static"; it has no members.
-        /// </summary>
-        internal static class Lang
-        {
-        }
-
         public const string Retrobarra = "\\";
         public const string Vacio = "";
         public const string Espacio = " ";

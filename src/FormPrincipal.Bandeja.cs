@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using static _11MenuToggle.FormPrincipal;
-using static _11MenuToggle.Config.Lang;
 
 namespace _11MenuToggle
 {

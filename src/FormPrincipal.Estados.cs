@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using _11MenuToggle.Properties;
-using static _11MenuToggle.Config.Lang;
-using static _11MenuToggle.FormPrincipal;
 
 namespace _11MenuToggle
 {

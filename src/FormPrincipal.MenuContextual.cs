@@ -2,8 +2,6 @@ using Microsoft.Win32;
 using System;
 using System.Windows.Forms;
 using _11MenuToggle.Properties;
-using static _11MenuToggle.Config.Lang;
-using static _11MenuToggle.FormPrincipal;
 
 namespace _11MenuToggle
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using static _11MenuToggle.Config.Lang;
-using static _11MenuToggle.FormPrincipal;
 using static _11MenuToggle.OsShell;
 
 namespace _11MenuToggle

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using static _11MenuToggle.Config.Lang;
 
 namespace _11MenuToggle
 {

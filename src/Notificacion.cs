@@ -1,4 +1,3 @@
-using _11MenuToggle;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
 using System.Windows.Forms;

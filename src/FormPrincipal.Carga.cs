@@ -47,7 +47,7 @@ namespace _11MenuToggle
         private void FormularioCargado(object sender, EventArgs e)
         {
             // The designer lays out the full 640-pixel form; it opens collapsed at 325.
-            Width = 325;
+            Width = Config.AnchoForm;
             // Wired here rather than in the designer; every drag surface is listed so the
             // borderless window can be moved from any group.
             FormClosing += new FormClosingEventHandler(CerrarAplicacion);
@@ -100,7 +100,7 @@ namespace _11MenuToggle
             lblVersion.Text = "v" + Config.VersionComercial();
             cbBordesRedondeados.Text = Textos.Programa_BordesRedondeados;
 
-            toolTipPrincipal.SetToolTip(pbExpandirContraer, Width > 325 ? Textos.Tooltip_Contraer : Textos.Tooltip_Expandir);
+            toolTipPrincipal.SetToolTip(pbExpandirContraer, Width > Config.AnchoForm ? Textos.Tooltip_Contraer : Textos.Tooltip_Expandir);
             toolTipPrincipal.SetToolTip(pbTitulo, Textos.Programa_Titulo + " " + Config.VersionComercial());
             toolTipPrincipal.SetToolTip(pbInstagram, Textos.Tooltip_IgFENMEVEL);
             toolTipPrincipal.SetToolTip(pbFENMEVEL, Textos.Tooltip_WebFENMEVEL);

@@ -11,9 +11,9 @@ namespace _11MenuToggle
         /// </summary>
         private void ToggleForm(object sender, EventArgs e)
         {
-            Width = Width > 325 ? 325 : 650;
-            pbExpandirContraer.BackgroundImage = Width > 325 ? Properties.Resources.Contraer : Properties.Resources.Expandir;
-            toolTipPrincipal.SetToolTip(pbExpandirContraer, Width > 325 ? Textos.Tooltip_Contraer : Textos.Tooltip_Expandir);
+            Width = Width > Config.AnchoForm ? Config.AnchoForm : 650;
+            pbExpandirContraer.BackgroundImage = Width > Config.AnchoForm ? Properties.Resources.Contraer : Properties.Resources.Expandir;
+            toolTipPrincipal.SetToolTip(pbExpandirContraer, Width > Config.AnchoForm ? Textos.Tooltip_Contraer : Textos.Tooltip_Expandir);
             pbCerrar.Location = new System.Drawing.Point(Width - 30, 7);
             BordesRedondeados();
         }

@@ -20,7 +20,7 @@ namespace _11MenuToggle
             {
                 // Any failure counts as "not there"; callers never see the exception.
                 Log.EscribirError(MethodBase.GetCurrentMethod()?.Name, e.ToString());
-                return false; ;
+                return false;
             }
         }
 

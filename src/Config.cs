@@ -457,7 +457,7 @@ namespace _11MenuToggle
         public static bool SeMuestranExtensiones()
         {
             // HideFileExt = 0 means extensions are shown.
-            return Registro.LeerCurrentUser(RamaArchivos, ClaveExtension) == 0.ToString();
+            return Registro.LeerCurrentUser(RamaArchivos, ClaveExtension) == "0";
         }
 
         public static bool SeMuestranOcultos()
@@ -588,7 +588,7 @@ namespace _11MenuToggle
             {
                 using (var client = new HttpClient())
                 {
-                    (await client.GetAsync(UrlUpdate + RegistrarUso + VersionComercialPrograma)).EnsureSuccessStatusCode(); ;
+                    (await client.GetAsync(UrlUpdate + RegistrarUso + VersionComercialPrograma)).EnsureSuccessStatusCode();
                 }
             }
             catch (Exception e)

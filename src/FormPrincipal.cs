@@ -11,9 +11,8 @@ namespace _11MenuToggle
         internal static async void BuscarActualizaciones(LinkLabel linkLabel)
         {
             linkLabel.Text = Textos.Programa_ActualizarAplicacionMensaje;
-            var etiqueta = linkLabel;
             var hayActualizacion = await Config.BuscarActualizaciones();
-            etiqueta.Visible = hayActualizacion;
+            linkLabel.Visible = hayActualizacion;
         }
     }
 }

@@ -69,14 +69,14 @@ namespace _11MenuToggle
 
             try
             {
-                var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
+                var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 if (info != null)
                 {
                     // Any stored type is turned into text by ToString, so a DWORD comes back as
                     // decimal digits.
-                    if (info?.GetValue(clave) != null) data = info.GetValue(clave).ToString();
-                    info?.Close();
+                    if (info.GetValue(clave) != null) data = info.GetValue(clave).ToString();
+                    info.Close();
                 }
             }
             catch (Exception ex)
@@ -143,12 +143,12 @@ namespace _11MenuToggle
             {
                 // Opens read-only, so this works without administrator rights when read access is
                 // granted.
-                var info = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
+                var info = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(rama);
                 if (info != null)
                 {
-                    if (info?.GetValue(clave) != null) data = info.GetValue(clave).ToString();
-                    info?.Close();
+                    if (info.GetValue(clave) != null) data = info.GetValue(clave).ToString();
+                    info.Close();
                 }
             }
             catch (Exception ex)
@@ -173,12 +173,12 @@ namespace _11MenuToggle
 
             try
             {
-                var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 // ReSharper disable once AssignNullToNotNullAttribute
+                var info = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rama);
                 if (info != null)
                 {
-                    if (info?.GetValue(clave) != null) data = info.GetValue(clave).ToString();
-                    info?.Close();
+                    if (info.GetValue(clave) != null) data = info.GetValue(clave).ToString();
+                    info.Close();
                 }
             }
             catch (Exception ex)

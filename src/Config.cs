@@ -24,8 +24,8 @@ namespace _11MenuToggle
         public const string Vacio = "";
         public const string Espacio = " ";
         public const int Zero = 0;
-        public const string CadenaA = "\\n";
-        public const string CadenaB = "\n";
+        public const string SaltoLineaLiteral = "\\n";
+        public const string SaltoLinea = "\n";
         private const string Comillas = "\"";
         public const string App = "MiniToggle";
         public static bool EjecutarAlInicio = false;
@@ -173,13 +173,13 @@ namespace _11MenuToggle
 
                 // The file must hold a bare integer; int.Parse throws on anything else. Nothing
                 // catches that here, so the returned task faults.
-                int nv = int.Parse(File.ReadAllText(CarpetaAplicacion + ArchivoVersion));
+                int nuevaVersion = int.Parse(File.ReadAllText(CarpetaAplicacion + ArchivoVersion));
                 Log.EscribirError(Textos.Log_BuscandoActualizaciones.ToUpper(), Textos.Programa_Titulo.ToUpper());
                 // The file is deleted after reading, so each check starts from a fresh download.
                 Archivos.EliminarArchivo(CarpetaAplicacion + ArchivoVersion);
                 // The number is compared with VersionActualizador, not the "1.1" display string;
                 // for example, 111 against 110 means an update exists.
-                return nv > VersionActualizador;
+                return nuevaVersion > VersionActualizador;
             });
         }
 
@@ -234,27 +234,27 @@ namespace _11MenuToggle
 
                 ListaNotificaciones.Clear();
 
-                foreach (var a in File.ReadAllLines(CarpetaAplicacion + ArchivoNotificacion))
+                foreach (var linea in File.ReadAllLines(CarpetaAplicacion + ArchivoNotificacion))
                 {
                     // Each line is '*'-separated: id, start date, end date, then messages in en,
                     // es, fr, it, pt, ru, de, ko, nl, zh. Fewer than 13 fields throws, and the
                     // catch below drops every notice.
-                    var p = a.Split('*');
+                    var campos = linea.Split('*');
                     var n = new Notificacion
                     {
-                        Id = int.Parse(p[0]),
-                        Desde = long.Parse(p[1]),
-                        Hasta = long.Parse(p[2]),
-                        MensajeEn = p[3],
-                        MensajeEs = p[4],
-                        MensajeFr = p[5],
-                        MensajeIt = p[6],
-                        MensajePt = p[7],
-                        MensajeRu = p[8],
-                        MensajeDe = p[9],
-                        MensajeKo = p[10],
-                        MensajeNl = p[11],
-                        MensajeZh = p[12]
+                        Id = int.Parse(campos[0]),
+                        Desde = long.Parse(campos[1]),
+                        Hasta = long.Parse(campos[2]),
+                        MensajeEn = campos[3],
+                        MensajeEs = campos[4],
+                        MensajeFr = campos[5],
+                        MensajeIt = campos[6],
+                        MensajePt = campos[7],
+                        MensajeRu = campos[8],
+                        MensajeDe = campos[9],
+                        MensajeKo = campos[10],
+                        MensajeNl = campos[11],
+                        MensajeZh = campos[12]
                     };
                     ListaNotificaciones.Add(n);
                 }
@@ -276,7 +276,7 @@ namespace _11MenuToggle
         {
             // Today as a yyyyMMdd number, for example 20240315, so date windows compare as plain
             // integers.
-            long dh = long.Parse(DateTime.Now.ToString("yyyyMMdd"));
+            long hoy = long.Parse(DateTime.Now.ToString("yyyyMMdd"));
 
             try
             {
@@ -284,7 +284,7 @@ namespace _11MenuToggle
                 {
                     // A notice is shown only when its Id is above the last one seen and today
                     // falls inside its inclusive date window.
-                    if (n.Id > IdNotificacion && dh >= n.Desde && dh <= n.Hasta)
+                    if (n.Id > IdNotificacion && hoy >= n.Desde && hoy <= n.Hasta)
                     {
                         // The Id is recorded before showing, so a notice is not repeated once
                         // GuardarConfiguracion persists it.

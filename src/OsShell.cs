@@ -91,7 +91,7 @@ namespace _11MenuToggle
             // Both setters write into bitvector, starting from zero here. True sets bit 0 and bit 15.
             // False passes 2, which sets bit 1 and leaves bit 0 clear, and passes 0, which leaves
             // bit 15 clear.
-            var d = new Shellstate
+            var estado = new Shellstate
             {
                 FShowAllObjects = (uint) (valor ? 1 : 2),
                 FShowSuperHidden = (uint) (valor ? 1 : 0)
@@ -99,7 +99,7 @@ namespace _11MenuToggle
 
             // The mask limits the write to the two fields set above. Other shell settings are left
             // alone.
-            SHGetSetSettings(ref d, Ssf.SsfShowallobjects | Ssf.SsfShowsuperhidden, true);
+            SHGetSetSettings(ref estado, Ssf.SsfShowallobjects | Ssf.SsfShowsuperhidden, true);
             // SHCNE_ASSOCCHANGED with SHCNF_FLUSH makes open shell windows refresh before the call
             // returns.
             SHChangeNotify(0x08000000,
@@ -124,8 +124,8 @@ namespace _11MenuToggle
         {
             // The mask limits the write to the extensions field; the hidden files settings are
             // left alone.
-            var d = new Shellstate { FShowExtensions = (uint) (valor ? 1 : 0) };
-            SHGetSetSettings(ref d, Ssf.SsfShowextensions, true);
+            var estado = new Shellstate { FShowExtensions = (uint) (valor ? 1 : 0) };
+            SHGetSetSettings(ref estado, Ssf.SsfShowextensions, true);
             SHChangeNotify(0x08000000, 0x1000, IntPtr.Zero, IntPtr.Zero);
         }
     }
